@@ -279,7 +279,7 @@ namespace WelneVia
             this.trayIcon.ContextMenuStrip = this.trayIcon_contextMenuStrip;
             this.trayIcon.Icon = ((System.Drawing.Icon)(resources.GetObject("trayIcon.Icon")));
             this.trayIcon.Text = "eramidiЯeverse";
-            this.trayIcon.Click += new System.EventHandler(this.trayIcon_Click);
+            this.trayIcon.MouseClick += new System.Windows.Forms.MouseEventHandler(this.trayIcon_Click);
             // 
             // hideToTray_CheckBox
             // 

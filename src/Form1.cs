@@ -125,6 +125,9 @@ namespace WelneVia
         private void Form1_FormClosed(object sender, FormClosedEventArgs e)
         {
             Bass.Free();
+            // Taken out of the tray while the display is still there; left to the finalizer, the
+            // icon's removal can hang or crash the exit under Mono.
+            trayIcon.Visible = false;
         }
 
         private void List_Fill()
@@ -253,11 +256,10 @@ namespace WelneVia
                     }
                     songPathPrev = songPath;
                     songPath = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
-                    songPath += @"\media\reverse\";
-                    songPath += songName;
+                    songPath = Path.Combine(songPath, "media", "reverse", songName);
                     songPath += ".mid";
                     // An exact string match against the full paths from List_Fill, so only files
-                    // in media\reverse whose name matches exactly in case and spelling are played.
+                    // in media/reverse whose name matches exactly in case and spelling are played.
                     if (files_ListBox.Items.Contains(songPath))
                     {
                         files_ListBox.SelectedItem = songPath;
@@ -297,7 +299,7 @@ namespace WelneVia
             // The embedded soundfont is written out on first use and reused after that.
             if (!File.Exists(Path.Combine(exeLocation, "soundfont.sf2")))
             {
-                File.WriteAllBytes(Path.Combine(exeLocation, "soundfont.sf2"), eramidi.Properties.Resources.soundfont);
+                File.WriteAllBytes(Path.Combine(exeLocation, "soundfont.sf2"), welmerel.Properties.Resources.soundfont);
             }
             if (files_ListBox.SelectedItem == null)
             {
@@ -307,9 +309,9 @@ namespace WelneVia
             {
                 Bass.StreamFree(stream);
             }
+            BassMidi.DefaultFont = Path.Combine(exeLocation, "soundfont.sf2");
             // Only one stream lives at a time, since the previous handle is freed just above.
             stream = BassMidi.CreateStream(files_ListBox.SelectedItem.ToString(), 0, 0, BassFlags.Default, 0);
-            BassMidi.DefaultFont = Path.Combine(exeLocation, "soundfont.sf2");
             if (stream != 0)
             {
                 // Must stay before ChannelPlay: Polyphony restarts any stream that is already
@@ -394,7 +396,7 @@ namespace WelneVia
                     MediaStream_Stop();
                     break;
                 case "Quit":
-                    Application.Exit();
+                    this.Close();
                     break;
             }
         }
