@@ -22,12 +22,6 @@ namespace welmerel.Tests
             return line.Substring(line.IndexOf('(') + 1).Split(',')[0];
         }
 
-        private static void AssertNothingPlayed(Player player, int mark)
-        {
-            Thread.Sleep(1000);
-            Assert.DoesNotContain(player.Since(mark), line => line.Contains("CreateStream"));
-        }
-
         [Fact]
         public void Start_WritesTheCompanionFilesAndMedia()
         {
@@ -94,7 +88,8 @@ namespace welmerel.Tests
                 Player.WaitForWindow("♪Nothing");
                 // The selection is cleared, so Ctrl+Enter has nothing to play.
                 player.Keys("ctrl+Return");
-                AssertNothingPlayed(player, mark);
+                Thread.Sleep(1000);
+                Assert.DoesNotContain(player.Since(mark), line => line.Contains("CreateStream"));
             }
         }
 

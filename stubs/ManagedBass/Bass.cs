@@ -32,7 +32,7 @@ namespace ManagedBass
     public static class Bass
     {
         internal static bool Initialized;
-        internal static readonly Dictionary<int, Channel> Channels = new Dictionary<int, Channel>();
+        private static readonly Dictionary<int, Channel> Channels = new Dictionary<int, Channel>();
         private static int lastHandle;
         private static Errors lastError;
 
