@@ -46,8 +46,8 @@ namespace WelneVia
             List_Fill();
             if (args.Contains("--select") || args.Contains("-s") || args.Contains("/S"))
             {
-                // Matches by substring, so any argument containing these texts counts.
-                int idx = Array.FindIndex(args, x => x.Contains("--select") || x.Contains("-s") || x.Contains("/S"));
+                // Matches whole arguments, so the exe path in args[0] never counts.
+                int idx = Array.FindIndex(args, x => x == "--select" || x == "-s" || x == "/S");
                 try
                 {
                     string nextSongToSelect = args[idx + 1];
@@ -82,7 +82,7 @@ namespace WelneVia
             }
             if (args.Contains("--era") || args.Contains("-e") || args.Contains("/E"))
             {
-                int idx = Array.FindIndex(args, x => x.Contains("--era") || x.Contains("-e") || x.Contains("/E"));
+                int idx = Array.FindIndex(args, x => x == "--era" || x == "-e" || x == "/E");
                 string nextArgs = "";
                 try
                 {
@@ -145,7 +145,8 @@ namespace WelneVia
                 }
                 catch (Exception)
                 {
-
+                    // Without a media folder there is nothing to list.
+                    return;
                 }
             }
             else

@@ -52,6 +52,12 @@ namespace welmerel.Tests
                 Assert.Equal(one, Played(player));
                 Assert.Equal(new[] { one, two }.OrderBy(f => f), new[] { Played(player, "ctrl+1"), Played(player, "ctrl+2") }.OrderBy(f => f));
             }
+            // A file in the way of media/ leaves the list empty, and the window still opens.
+            using (var player = new Player())
+            {
+                player.Write("media", "");
+                player.Start();
+            }
         }
 
         [Fact]
