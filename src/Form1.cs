@@ -350,11 +350,11 @@ namespace WelneVia
             {
                 // The Loop mask makes this set or clear only the loop flag and leave the other
                 // flags unchanged.
-                Bass.ChannelFlags(stream, BassFlags.Loop, BassFlags.Loop).ToString();
+                Bass.ChannelFlags(stream, BassFlags.Loop, BassFlags.Loop);
             }
             else
             {
-                Bass.ChannelFlags(stream, BassFlags.Default, BassFlags.Loop).ToString();
+                Bass.ChannelFlags(stream, BassFlags.Default, BassFlags.Loop);
             }
         }
 
@@ -374,10 +374,10 @@ namespace WelneVia
             }
         }
 
-        private void trayIcon_Click(object sender, EventArgs e)
+        private void trayIcon_Click(object sender, MouseEventArgs e)
         {
             // A right click is left to the context menu; any other button restores the window.
-            if (((MouseEventArgs)e).Button != MouseButtons.Right)
+            if (e.Button != MouseButtons.Right)
             {
                 trayIcon.Visible = false;
                 this.ShowInTaskbar = true;
