@@ -256,8 +256,7 @@ namespace WelneVia
                         Name_Output(songName);
                     }
                     songPathPrev = songPath;
-                    songPath = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
-                    songPath = Path.Combine(songPath, "media", "reverse", songName);
+                    songPath = Path.Combine(exeLocation, "media", "reverse", songName);
                     songPath += ".mid";
                     // An exact string match against the full paths from List_Fill, so only files
                     // in media/reverse whose name matches exactly in case and spelling are played.
