@@ -135,7 +135,7 @@ namespace WelneVia
             DirectoryInfo d = null;
             // The selection is saved before the clear and put back afterwards, so a refresh keeps
             // the chosen file.
-            object it = files_ListBox.SelectedItem;
+            object selectedItem = files_ListBox.SelectedItem;
             files_ListBox.Items.Clear();
             if (!Directory.Exists(Path.Combine(exeLocation, "media")))
             {
@@ -157,17 +157,17 @@ namespace WelneVia
             // case-sensitive.
             foreach (DirectoryInfo subd in d.GetDirectories())
             {
-                foreach (FileInfo fileName in subd.GetFiles())
+                foreach (FileInfo file in subd.GetFiles())
                 {
-                    if (fileName.Extension == ".mid")
+                    if (file.Extension == ".mid")
                     {
-                        files_ListBox.Items.Add(fileName.FullName);
+                        files_ListBox.Items.Add(file.FullName);
                     }
                 }
             }
-            if (it != null)
+            if (selectedItem != null)
             {
-                files_ListBox.SelectedItem = it;
+                files_ListBox.SelectedItem = selectedItem;
             }
         }
 
