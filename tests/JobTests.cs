@@ -7,7 +7,7 @@ using Xunit;
 namespace welmerel.Tests
 {
     /// <summary>
-    /// One test a job of shared/JOBS.md, each through the running program.
+    /// One test for each thing the program does, each through the running program.
     /// </summary>
     public class JobTests
     {
